@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -35,6 +36,41 @@ namespace fenmetra.Tests
         public static object Call(object target, string name, params object[] args)
         {
             return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Runs the action with HKCU\SOFTWARE\mpldsjsoftbase\reginfo holding the given name and code
+        /// (none when null), then puts back what the key held before.
+        /// </summary>
+        public static void WithRegistration(string name, string reg, Action action)
+        {
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"SOFTWARE\mpldsjsoftbase\reginfo"))
+            {
+                object oldName = key.GetValue("name"), oldReg = key.GetValue("reg");
+                try
+                {
+                    Store(key, "name", name);
+                    Store(key, "reg", reg);
+                    action();
+                }
+                finally
+                {
+                    Store(key, "name", oldName);
+                    Store(key, "reg", oldReg);
+                }
+            }
+        }
+
+        static void Store(RegistryKey key, string name, object value)
+        {
+            if (value == null)
+            {
+                key.DeleteValue(name, false);
+            }
+            else
+            {
+                key.SetValue(name, value);
+            }
         }
 
         /// <summary>Runs the action and closes each message box it shows; returns their texts.</summary>
