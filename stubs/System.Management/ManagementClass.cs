@@ -58,8 +58,9 @@ namespace System.Management
         }
 
         /// <summary>
-        /// The identity fields of the first processor in /proc/cpuinfo (family, model and stepping
-        /// on x86; implementer, architecture, variant, part and revision on ARM), numbers as hex.
+        /// The identity fields of the first processor in /proc/cpuinfo (vendor, family, model and
+        /// stepping on x86; implementer, architecture, variant, part and revision on ARM), numbers
+        /// as hex and text as it stands.
         /// </summary>
         private static string ProcessorId()
         {
