@@ -13,7 +13,12 @@ namespace zalrotra
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainForm());
+            // A main window that closed itself while being constructed is already disposed.
+            Form mainForm = new MainForm();
+            if (!(mainForm.IsDisposed))
+            {
+                Application.Run(mainForm);
+            }
         }
 
 

@@ -180,15 +180,17 @@ namespace zalrotra
         }
 
         /// <summary>
-        /// This runs on every activation, so control values are read back from the file each time
-        /// the form regains focus.
+        /// The handler unsubscribes itself, so the file is read only on the first activation and
+        /// later edits, the screen choice and label positions stay when the form regains focus.
         /// </summary>
         private void TimeCountForm_Activated(object sender, EventArgs e)//窗体激活时加载一次配置文件
         {
+            Activated -= TimeCountForm_Activated;
             if(!LoadControlConfig())
             {
                 MessageBox.Show("配置文件config\\configinfo.xml不存在或加载失败\n本窗口将关闭！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Close();
+                return;
             }
 
             System.Windows.Forms.Screen[] screens = System.Windows.Forms.Screen.AllScreens;
@@ -205,12 +207,11 @@ namespace zalrotra
         }
         
         /// <summary>
-        /// While another window has focus the timer is stopped, so the countdown label does not
-        /// update.
+        /// The timer keeps running while another window has focus, so the countdown shown on
+        /// another screen keeps updating.
         /// </summary>
         private void TimeCountForm_Deactivate(object sender, EventArgs e)
         {
-            date_timer.Stop();
         }
         private string getHardWareId()
         {
@@ -456,7 +457,7 @@ namespace zalrotra
         /// <summary>
         /// Writes current control values back into entries that already exist in the file. It adds
         /// no new entries. Any exception, including a missing file, root or section, returns false,
-        /// and then no save message is shown.
+        /// and then the caller shows a warning.
         /// </summary>
         private bool SaveControlConfig()//保存配置
         {
@@ -744,6 +745,10 @@ namespace zalrotra
            if( SaveControlConfig())
             {
                 MessageBox.Show("配置保存成功", "cydalix", MessageBoxButtons.OK,MessageBoxIcon.Information);
+            }
+            else
+            {
+                MessageBox.Show("配置文件config\\configinfo.xml不存在或保存失败！", "警告", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
         }

@@ -17,7 +17,7 @@ namespace fenmetra.Tests
             Ui.Ready();
             TimeCountForm form = new TimeCountForm();
             form.Show();
-            Ui.Call(form, "TimeCountForm_Activated", form, EventArgs.Empty);
+            Ui.Call(form, "OnActivated", EventArgs.Empty);
             return form;
         }
 
@@ -80,6 +80,21 @@ namespace fenmetra.Tests
                 Get<TextBox>(form, "zhuzhi_name_tbx").Text = "某某公司";
                 Assert.Equal("新年", Get<Label>(form, "Mubiao_lbl").Text);
                 Assert.Equal("某某公司", Get<Label>(form, "zuzhi_name_lbl").Text);
+            }
+        }
+
+        [Fact]
+        public void SwitchingAwayAndBackKeepsEditsAndTheCountRunning()
+        {
+            using (TimeCountForm form = Open())
+            {
+                Get<TextBox>(form, "mubiao_name_tbx").Text = "新年";
+                Get<Label>(form, "haiyou_lbl").Location = new Point(40, 50);
+                Ui.Call(form, "OnDeactivate", EventArgs.Empty);
+                Assert.True(Get<Timer>(form, "date_timer").Enabled);
+                Ui.Call(form, "OnActivated", EventArgs.Empty);
+                Assert.Equal("新年", Get<Label>(form, "Mubiao_lbl").Text);
+                Assert.Equal(new Point(40, 50), Get<Label>(form, "haiyou_lbl").Location);
             }
         }
 
