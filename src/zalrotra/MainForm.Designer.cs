@@ -60,7 +60,7 @@ namespace zalrotra
             this.时间倒计时ToolStripMenuItem.Name = "时间倒计时ToolStripMenuItem";
             this.时间倒计时ToolStripMenuItem.Size = new System.Drawing.Size(136, 22);
             this.时间倒计时ToolStripMenuItem.Text = "时间倒计时";
-            this.时间倒计时ToolStripMenuItem.Click += new System.EventHandler(this.计数类ToolStripMenuItem_Click);
+            this.时间倒计时ToolStripMenuItem.Click += new System.EventHandler(this.时间倒计时ToolStripMenuItem_Click);
             // 
             // 注册ToolStripMenuItem
             // 

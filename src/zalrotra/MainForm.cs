@@ -11,7 +11,7 @@ namespace zalrotra
             SetFonts();
         }
 
-        private void 计数类ToolStripMenuItem_Click(object sender, EventArgs e)
+        private void 时间倒计时ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Form timeCount = new TimeCountForm();
             // A form that closed itself while being constructed is already disposed, and Show on
