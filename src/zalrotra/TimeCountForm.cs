@@ -120,11 +120,11 @@ namespace zalrotra
             string mpldjspath = System.Windows.Forms.Application.StartupPath;
             try
             {
-                System.Drawing.Text.PrivateFontCollection tempFont = new System.Drawing.Text.PrivateFontCollection();
-                tempFont.AddFontFile(mpldjspath + "\\font\\SourceHanSansCN-Bold.ttf");//加载字体
-                Font bigfont = new Font(tempFont.Families[0].Name, 36, FontStyle.Bold, GraphicsUnit.Point);//大字体
-                Font smallfont = new Font(tempFont.Families[0].Name, 9, FontStyle.Bold, GraphicsUnit.Point);//小字体
-                Font zuzhisize = new Font(tempFont.Families[0].Name, 18, FontStyle.Bold, GraphicsUnit.Point);//组织字体
+                System.Drawing.Text.PrivateFontCollection fonts = new System.Drawing.Text.PrivateFontCollection();
+                fonts.AddFontFile(mpldjspath + "\\font\\SourceHanSansCN-Bold.ttf");//加载字体
+                Font bigfont = new Font(fonts.Families[0].Name, 36, FontStyle.Bold, GraphicsUnit.Point);//大字体
+                Font smallfont = new Font(fonts.Families[0].Name, 9, FontStyle.Bold, GraphicsUnit.Point);//小字体
+                Font zuzhifont = new Font(fonts.Families[0].Name, 18, FontStyle.Bold, GraphicsUnit.Point);//组织字体
                 
                 foreach (Control conts in Controls)
                 {
@@ -144,7 +144,7 @@ namespace zalrotra
                         
                         if (cont.Name == "zuzhi_name_lbl")//如果为组织名称
                         {
-                            cont.Font = zuzhisize;
+                            cont.Font = zuzhifont;
                             
                         }
                         else
@@ -868,14 +868,13 @@ namespace zalrotra
                     // Positions scale from their current values, so each further call multiplies
                     // them again.
                     c.Location = new Point(Convert.ToInt32((c.Location.X) * xscale), Convert.ToInt32((c.Location.Y) * yscale));
-                    float styd = c.Font.Size;
-                    System.Drawing.Text.PrivateFontCollection tempFont = new System.Drawing.Text.PrivateFontCollection();
+                    float fontSize = c.Font.Size;
+                    System.Drawing.Text.PrivateFontCollection fonts = new System.Drawing.Text.PrivateFontCollection();
                     string mpldjspath = System.Windows.Forms.Application.StartupPath;
-                    tempFont.AddFontFile(mpldjspath + "\\font\\SourceHanSansCN-Bold.ttf");
+                    fonts.AddFontFile(mpldjspath + "\\font\\SourceHanSansCN-Bold.ttf");
                     // Fonts grow by the larger of the two factors, so 36 pt × 2.69 ≈ 96.8 pt.
                     // Positions scale per axis.
-                    Font tempfont = new Font(tempFont.Families[0].Name, styd * Math.Max(xscale, yscale), FontStyle.Bold, GraphicsUnit.Point);
-                    c.Font = tempfont;
+                    c.Font = new Font(fonts.Families[0].Name, fontSize * Math.Max(xscale, yscale), FontStyle.Bold, GraphicsUnit.Point);
                 }
 
 
