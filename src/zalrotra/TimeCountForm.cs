@@ -11,7 +11,6 @@ namespace zalrotra
 {
         public partial class TimeCountForm : Form
     {
-        string _dtChaStr;
        
     
         public string DtChaStr
@@ -27,8 +26,8 @@ namespace zalrotra
                 int intTemp;
                 // SelectedItem must not be null. TimeCountForm_Load sets index 0 before the timer
                 // can start in Activated.
-                string tempSs = Count_dw_cbx.SelectedItem.ToString();
-                switch (tempSs)
+                string unit = Count_dw_cbx.SelectedItem.ToString();
+                switch (unit)
                 {
                     case ("天"):
                         dblTemp = dtCha.TotalDays;//相差多少天
@@ -77,9 +76,7 @@ namespace zalrotra
                         break;
                 }
                
-                _dtChaStr = tempStr;
-
-                return _dtChaStr;
+                return tempStr;
             }
         }
         public TimeCountForm()
@@ -503,7 +500,7 @@ namespace zalrotra
                             string LcY = "";
                             GetShowLocation(ref LcName, ref LcX, ref LcY, labelNode);
 
-                            System.Drawing.Point Lcloc = (this.Controls.Find(LcName, true).First() as Control).Location;
+                            System.Drawing.Point Lcloc = this.Controls.Find(LcName, true).First().Location;
 
                             SetShowLocation(LcName, Lcloc, labelNode);
                         }
@@ -595,7 +592,7 @@ namespace zalrotra
                         GetShowLocation(ref LcName, ref LcX, ref LcY, labelNode);
 
                       
-                        (this.Controls.Find(LcName, true).First() as Control).Location = new System.Drawing.Point(Convert.ToInt32(LcX), Convert.ToInt32(LcY));
+                        this.Controls.Find(LcName, true).First().Location = new System.Drawing.Point(Convert.ToInt32(LcX), Convert.ToInt32(LcY));
 
                     }
 
@@ -608,7 +605,6 @@ namespace zalrotra
                     {
                         string zhutiId = "";
                         GetShowZhuti(ref zhutiId, zhutiNode);
-                        Control temp_control = this.Controls.Find("scfg_cbx", true).First();
                         int tempi = Convert.ToInt32(zhutiId);
                         // Values outside 0–8 fall back to 0. These are the nine themes in scfg_cbx
                         // and the cases in SetOutZhuti.
